@@ -27,8 +27,7 @@ namespace SqlServerStandIn
         public override string CommandText
         {
             get => inner.CommandText;
-            set => inner.CommandText = value == null ? null
-                : IdentityKey.Replace(ScopeIdentity.Replace(value, ";\nSELECT last_insert_rowid()"), "INTEGER PRIMARY KEY");
+            set => inner.CommandText = IdentityKey.Replace(ScopeIdentity.Replace(value, ";\nSELECT last_insert_rowid()"), "INTEGER PRIMARY KEY");
         }
 
         public override int CommandTimeout { get => inner.CommandTimeout; set => inner.CommandTimeout = value; }
